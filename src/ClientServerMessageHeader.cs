@@ -1,0 +1,4 @@
+namespace com.torvinex.network.proto {
+    public class ClientServerMessageHeader {
+    }
+}

@@ -1,0 +1,4 @@
+namespace com.torvinex.rpc {
+    public interface IAuditCommand {
+    }
+}
