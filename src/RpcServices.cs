@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace com.torvinex.rpc {
     /// <summary>
-    /// Owns the app's services and command bodies, and hands the server's replies to them.
+    /// Drives the app's services and command bodies and routes the server's replies.
     /// </summary>
     public class RpcServices {
         private IRpcServicesHandler handler;
@@ -15,9 +15,6 @@ namespace com.torvinex.rpc {
             this.handler = handler;
         }
 
-        /**
-            services are driven in the order added
-        */
         public void Add(IRpcService service) {
             service.Parent = this;
             services.Add(service);
@@ -31,26 +28,15 @@ namespace com.torvinex.rpc {
             foreach (IRpcService service in services) service.OnPause();
         }
 
-        /**
-            updates each service, then moves each command body one step
-        */
         public void Update() {
             foreach (IRpcService service in services) service.Update();
-            foreach (IEnumerator body in bodies.ToArray()) {
-                if (!body.MoveNext()) bodies.Remove(body);
-            }
+            bodies.RemoveAll(body => !body.MoveNext());
         }
 
-        /**
-            the body first runs at the next Update
-        */
         public void Execute(IRpcCommand command, Action<IRpcCommand> executeMethod) {
             bodies.Add(command.CoroutineExecution(executeMethod));
         }
 
-        /**
-            the server's reply; an error that the command doesn't claim goes to the handler
-        */
         public void Received(IRpcCommand command, RpcError error, byte[] bytes) {
             if (error == null) {
                 command.ReceivedResponseBody(bytes);
